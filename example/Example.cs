@@ -1,0 +1,3 @@
+#:project ../src/DeviceInfoMini.csproj
+
+System.Console.WriteLine(new DeviceInfoMini.M2DeviceInfoMini().BiosVersion);
