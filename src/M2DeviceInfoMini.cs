@@ -9,7 +9,7 @@ namespace DeviceInfoMini
         private static extern bool GetBiosVersion(IntPtr setToZero, ref uint pdwStrLen);
 
         [System.Runtime.InteropServices.DllImport("M2DllInfo", EntryPoint = "GetBiosVersion", CharSet = System.Runtime.InteropServices.CharSet.Ansi, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
-        private static extern bool GetBiosVersion(System.Text.StringBuilder pSerialNumber, ref uint pdwStrLen);
+        private static extern bool GetBiosVersion(System.Text.StringBuilder pBiosVersion, ref uint pdwStrLen);
 
         public string BiosVersion
         {
